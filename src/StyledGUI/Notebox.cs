@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Norsaza.StyledGUI
+{
+    /// <summary>
+    /// The component that NoteBoxInspector draws.
+    /// </summary>
+    public class Notebox : MonoBehaviour
+    {
+    }
+}
