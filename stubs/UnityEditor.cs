@@ -106,20 +106,20 @@ namespace UnityEditor
         // The shader's properties, handed in by the host.
         public MaterialProperty[] properties = new MaterialProperty[0];
 
-        private MaterialProperty Find(string displayName)
+        private MaterialProperty FindTexture(string displayName)
         {
-            return Array.Find(properties, p => p.displayName == displayName);
+            return Array.Find(properties, p => p.displayName == displayName && p.type == MaterialProperty.PropType.Texture);
         }
 
         public bool IsSingleTextureProperty(string displayName)
         {
-            MaterialProperty prop = Find(displayName);
-            return prop != null && prop.type == MaterialProperty.PropType.Texture;
+            return FindTexture(displayName) != null;
         }
 
         public bool IsTextureWithScaleOffsetProperty(string displayName)
         {
-            return IsSingleTextureProperty(displayName) && (Find(displayName).flags & MaterialProperty.PropFlags.NoScaleOffset) == 0;
+            MaterialProperty prop = FindTexture(displayName);
+            return prop != null && (prop.flags & MaterialProperty.PropFlags.NoScaleOffset) == 0;
         }
 
         public Texture TextureProperty(Rect position, MaterialProperty prop, string label)
