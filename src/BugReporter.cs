@@ -18,6 +18,7 @@ public class BugReporter : EditorWindow
         reader = new StreamReader(path);
 
         path = reader.ReadToEnd();
+        reader.Dispose();
         path = path.Replace("{0}", "https://bug-reporter.example/");
 
         // The page text goes into a base64 data URI so the browser opens it with no temporary file
