@@ -12,8 +12,7 @@ namespace Norsaza.StyledGUI
 
         public override void OnGUI(Rect position, MaterialProperty prop, string label, MaterialEditor materialEditor)
         {
-            MaterialEditor editor = (MaterialEditor)materialEditor;
-            Material material = (Material)editor.target;
+            Material material = (Material)materialEditor.target;
 
             // Every list is split on commas, but only the first entry of keywords and properties
             // is read; the whole parents string is passed on.

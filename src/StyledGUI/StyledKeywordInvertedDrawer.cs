@@ -14,8 +14,7 @@ namespace Norsaza.StyledGUI
 
         public override void OnGUI(Rect position, MaterialProperty prop, string label, MaterialEditor materialEditor)
         {
-            MaterialEditor editor = (MaterialEditor)materialEditor;
-            Material material = (Material)editor.target;
+            Material material = (Material)materialEditor.target;
 
             string[] parents = parentsStr.Split(","[0]);
             string[] properties = propertiesStr.Split(","[0]);

@@ -10,7 +10,7 @@ namespace Norsaza.StyledGUI
 
         public override void OnGUI(Rect position, MaterialProperty prop, string label, MaterialEditor materialEditor)
         {
-            Layers.Draw(position, prop, label, (MaterialEditor)materialEditor, top, down);
+            Layers.Draw(position, prop, label, materialEditor, top, down);
         }
 
         /// <summary>
@@ -19,9 +19,9 @@ namespace Norsaza.StyledGUI
         /// </summary>
         public override float GetPropertyHeight(MaterialProperty prop, string label, MaterialEditor editor)
         {
-            if (((MaterialEditor)editor).IsSingleTextureProperty(label))
+            if (editor.IsSingleTextureProperty(label))
             {
-                if (((MaterialEditor)editor).IsTextureWithScaleOffsetProperty(label))
+                if (editor.IsTextureWithScaleOffsetProperty(label))
                 {
                     return 0;
                 }
@@ -34,7 +34,7 @@ namespace Norsaza.StyledGUI
             {
                 // Anything that is not a single texture but has scale and offset takes four lines,
                 // which is 64 pixels.
-                if (((MaterialEditor)editor).IsTextureWithScaleOffsetProperty(label))
+                if (editor.IsTextureWithScaleOffsetProperty(label))
                 {
                     return 64;
                 }

@@ -11,10 +11,9 @@ namespace Norsaza.StyledGUI
 
         public override void OnGUI(Rect position, MaterialProperty prop, string label, MaterialEditor materialEditor)
         {
-            MaterialEditor editor = (MaterialEditor)materialEditor;
-            Material material = (Material)editor.target;
+            Material material = (Material)materialEditor.target;
 
-            DefaultVector3.Draw(position, prop, label, editor, material, space, top, down);
+            DefaultVector3.Draw(position, prop, label, materialEditor, material, space, top, down);
         }
 
         public override float GetPropertyHeight(MaterialProperty prop, string label, MaterialEditor editor)
